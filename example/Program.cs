@@ -28,21 +28,17 @@ var wrapped = new ParentStageInstaller(parent.Pointer);
 Console.WriteLine($"J1 created 8 objects with {calls} native constructor calls; wrapping {Hex(wrapped)} made {NativeRuntime.Journal.Count - calls} more");
 
 // J2: every field property writes into the native object and reads back a wrapper of the same object.
-Console.WriteLine($"J2 fresh: {Hex(window.checkPointSelectView)} {parent._useDuplicatedPosition}");
-window.checkPointSelectView = new GameObject(New("UnityEngine.CoreModule.dll", "UnityEngine", "GameObject"));
-window.checkPointButtonPrefab = new CheckPointButton(New("mscorlib.dll", "System", "Object"));
-window.stageSelectButtonGroup = new ButtonGroup(New("mscorlib.dll", "System", "Object"));
+Field("checkPointSelectView", () => window.checkPointSelectView, v => window.checkPointSelectView = v, new GameObject(New("UnityEngine.CoreModule.dll", "UnityEngine", "GameObject")));
+Field("checkPointButtonPrefab", () => window.checkPointButtonPrefab, v => window.checkPointButtonPrefab = v, new CheckPointButton(NewObject()));
+Field("stageSelectButtonGroup", () => window.stageSelectButtonGroup, v => window.stageSelectButtonGroup = v, new ButtonGroup(NewObject()));
+Field("_stageInformation", () => parent._stageInformation, v => parent._stageInformation = v, new StageInformation(NewObject()));
+Field("_bossStageInformation", () => parent._bossStageInformation, v => parent._bossStageInformation = v, new BossStageInformation(NewObject()));
+Field("sceneAttributeManager", () => history.sceneAttributeManager, v => history.sceneAttributeManager = v, new SceneAttributeManager(NewObject()));
+Field("stageDescription", () => menu.stageDescription, v => menu.stageDescription = v, new StageDescription(NewObject()));
+Field("_reloadStageUseCase", () => reload._reloadStageUseCase, v => reload._reloadStageUseCase = v, new IReloadStageUseCase(NewObject()));
+var fresh = parent._useDuplicatedPosition;
 parent._useDuplicatedPosition = true;
-parent._stageInformation = new StageInformation(New("mscorlib.dll", "System", "Object"));
-parent._bossStageInformation = new BossStageInformation(New("mscorlib.dll", "System", "Object"));
-history.sceneAttributeManager = new SceneAttributeManager(New("mscorlib.dll", "System", "Object"));
-menu.stageDescription = new StageDescription(New("mscorlib.dll", "System", "Object"));
-reload._reloadStageUseCase = new IReloadStageUseCase(New("mscorlib.dll", "System", "Object"));
-Console.WriteLine($"J2 window: {Hex(window.checkPointSelectView)} {Hex(window.checkPointButtonPrefab)} {Hex(window.stageSelectButtonGroup)}");
-Console.WriteLine($"J2 parent: {parent._useDuplicatedPosition} {Hex(parent._stageInformation)} {Hex(parent._bossStageInformation)}");
-Console.WriteLine($"J2 history, menu, reload: {Hex(history.sceneAttributeManager)} {Hex(menu.stageDescription)} {Hex(reload._reloadStageUseCase)}");
-menu.stageDescription = null;
-Console.WriteLine($"J2 stageDescription after null: {Hex(menu.stageDescription)}");
+Console.WriteLine($"J2 _useDuplicatedPosition: fresh {fresh}, wrote True, read {parent._useDuplicatedPosition}");
 
 // J3 and J4: the native InstallBindings of each installer, and ReloadStage.
 window.InstallBindings();
@@ -55,8 +51,11 @@ reload.ReloadStage();
 
 // J5: the closure cache and the lambda.
 StageSelectMenuInstaller.__c.__9 = closure;
-StageSelectMenuInstaller.__c.__9__1_0 = new Il2CppSystem.Action<InjectContext, Il2CppSystem.Object>(New("mscorlib.dll", "System", "Object"));
+StageSelectMenuInstaller.__c.__9__1_0 = new Il2CppSystem.Action<InjectContext, Il2CppSystem.Object>(NewObject());
 Console.WriteLine($"J5 <>9: {Hex(StageSelectMenuInstaller.__c.__9)} (closure {Hex(closure)}), <>9__1_0: {Hex(StageSelectMenuInstaller.__c.__9__1_0)}");
+StageSelectMenuInstaller.__c.__9 = null;
+StageSelectMenuInstaller.__c.__9__1_0 = null;
+Console.WriteLine($"J5 after null: {Hex(StageSelectMenuInstaller.__c.__9)}, {Hex(StageSelectMenuInstaller.__c.__9__1_0)}");
 var context = new InjectContext(New("Zenject.dll", "Zenject", "InjectContext"));
 closure._InstallBindings_b__1_0(context, null);
 
@@ -85,6 +84,19 @@ foreach (var call in NativeRuntime.Journal)
 {
     Console.WriteLine($"  {call.Class}.{call.Method}(this {call.This:x}; args [{string.Join(", ", Array.ConvertAll(call.Args, a => a.ToString("x")))}])");
 }
+
+// Writes a field of a fresh object, reads it back, then clears it with null.
+static void Field<T>(string name, Func<T?> get, Action<T?> set, T value)
+    where T : Il2CppObjectBase
+{
+    var fresh = Hex(get());
+    set(value);
+    var read = Hex(get());
+    set(null);
+    Console.WriteLine($"J2 {name}: fresh {fresh}, wrote {Hex(value)}, read {read}, after null {Hex(get())}");
+}
+
+static IntPtr NewObject() => New("mscorlib.dll", "System", "Object");
 
 static IntPtr New(string image, string ns, string name) => IL2CPP.il2cpp_object_new(IL2CPP.GetIl2CppClass(image, ns, name));
 
