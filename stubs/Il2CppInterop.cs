@@ -12,9 +12,9 @@ namespace Il2CppInterop.Common.Attributes
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
     public sealed class CallerCountAttribute : Attribute
     {
-        public CallerCountAttribute(int count) => Count = count;
-
-        public int Count { get; }
+        public CallerCountAttribute(int count)
+        {
+        }
     }
 
     /// <summary>Where the native method's references were found when the proxy was made: metadata only.</summary>
@@ -41,9 +41,9 @@ namespace Il2CppInterop.Runtime.Attributes
     [AttributeUsage(AttributeTargets.All)]
     public sealed class ObfuscatedNameAttribute : Attribute
     {
-        public ObfuscatedNameAttribute(string obfuscatedName) => ObfuscatedName = obfuscatedName;
-
-        public string ObfuscatedName { get; }
+        public ObfuscatedNameAttribute(string obfuscatedName)
+        {
+        }
     }
 }
 
