@@ -27,7 +27,7 @@ public class StageReload : MonoBehaviour
         {
             // The field sits at the native object's address plus the runtime-reported offset; a
             // zero pointer there reads back as null, not as an empty wrapper.
-            IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__reloadStageUseCase));
+            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__reloadStageUseCase);
             IntPtr intPtr2 = *(IntPtr*)intPtr;
             return (intPtr2 != IntPtr.Zero) ? new IReloadStageUseCase(intPtr2) : null;
         }

@@ -115,7 +115,7 @@ public class StageSelectMenuInstaller : MonoInstaller
         {
             // The field sits at the object's base address plus the runtime-reported offset; zero
             // means no description is assigned and reads as null.
-            IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageDescription));
+            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageDescription);
             IntPtr intPtr2 = *(IntPtr*)intPtr;
             return (intPtr2 != IntPtr.Zero) ? new StageDescription(intPtr2) : null;
         }

@@ -32,7 +32,7 @@ public class CheckPointWindowInstaller : MonoInstaller
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView);
 			// This reads the raw native reference stored at the field's offset. The offset is
 			// looked up again on every access.
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			// A zero slot yields null. Otherwise each read wraps the pointer in a new managed
 			// object, so two reads are never the same reference and should be compared by pointer.
 			return (intPtr2 != IntPtr.Zero) ? new GameObject(intPtr2) : null;
@@ -43,7 +43,7 @@ public class CheckPointWindowInstaller : MonoInstaller
 			// The store goes through the runtime write barrier so the native garbage collector
 			// sees the new reference. A plain pointer write here could leave the object unmarked
 			// and collected while still referenced.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -52,13 +52,13 @@ public class CheckPointWindowInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab);
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			return (intPtr2 != IntPtr.Zero) ? new CheckPointButton(intPtr2) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -67,13 +67,13 @@ public class CheckPointWindowInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup);
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			return (intPtr2 != IntPtr.Zero) ? new ButtonGroup(intPtr2) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -155,11 +155,11 @@ public class ParentStageInstaller : MonoInstaller
 			IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__useDuplicatedPosition);
 			// The field is read as a single byte, so any nonzero value counts as true. The setter
 			// writes it back as a one-byte bool.
-			return *(byte*)(void*)ptr != 0;
+			return *(byte*)ptr != 0;
 		}
 		set
 		{
-			*(bool*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__useDuplicatedPosition)) = value;
+			*(bool*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__useDuplicatedPosition)) = value;
 		}
 	}
 
@@ -171,13 +171,13 @@ public class ParentStageInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation);
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			return (intPtr2 != IntPtr.Zero) ? new StageInformation(intPtr2) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -189,13 +189,13 @@ public class ParentStageInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation);
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			return (intPtr2 != IntPtr.Zero) ? new BossStageInformation(intPtr2) : null;
 		}
 		set
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -299,7 +299,7 @@ public class StageHistoryProjectInstaller : MonoInstaller
 		get
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager);
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			// A zero slot yields null. Otherwise a new wrapper is made on each read.
 			return (intPtr2 != IntPtr.Zero) ? new SceneAttributeManager(intPtr2) : null;
 		}
@@ -307,7 +307,7 @@ public class StageHistoryProjectInstaller : MonoInstaller
 		{
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stored through the write barrier so the native collector tracks the reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
