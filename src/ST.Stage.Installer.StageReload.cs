@@ -27,16 +27,16 @@ public class StageReload : MonoBehaviour
         {
             // The field sits at the native object's address plus the runtime-reported offset; a
             // zero pointer there reads back as null, not as an empty wrapper.
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__reloadStageUseCase);
-            IntPtr intPtr2 = *(IntPtr*)intPtr;
-            return (intPtr2 != IntPtr.Zero) ? new IReloadStageUseCase(intPtr2) : null;
+            IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__reloadStageUseCase);
+            IntPtr fieldValue = *(IntPtr*)fieldAddress;
+            return (fieldValue != IntPtr.Zero) ? new IReloadStageUseCase(fieldValue) : null;
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // The write goes through the runtime's write barrier so the native garbage collector
             // tracks the new reference; a null value stores a zero pointer.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__reloadStageUseCase), IL2CPP.Il2CppObjectBaseToPtr(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__reloadStageUseCase), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 

@@ -31,10 +31,10 @@ public class StageSelectMenuInstaller : MonoInstaller
         {
             get
             {
-                IntPtr intPtr = default(IntPtr);
-                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9, &intPtr);
+                IntPtr fieldValue = default(IntPtr);
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9, &fieldValue);
                 // Reads the native static field; a zero pointer comes back as null.
-                return (intPtr != IntPtr.Zero) ? new __c(intPtr) : null;
+                return (fieldValue != IntPtr.Zero) ? new __c(fieldValue) : null;
             }
             set
             {
@@ -47,9 +47,9 @@ public class StageSelectMenuInstaller : MonoInstaller
         {
             get
             {
-                IntPtr intPtr = default(IntPtr);
-                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9__1_0, &intPtr);
-                return (intPtr != IntPtr.Zero) ? new Il2CppSystem.Action<InjectContext, Il2CppSystem.Object>(intPtr) : null;
+                IntPtr fieldValue = default(IntPtr);
+                IL2CPP.il2cpp_field_static_get_value(NativeFieldInfoPtr___9__1_0, &fieldValue);
+                return (fieldValue != IntPtr.Zero) ? new Il2CppSystem.Action<InjectContext, Il2CppSystem.Object>(fieldValue) : null;
             }
             set
             {
@@ -115,16 +115,16 @@ public class StageSelectMenuInstaller : MonoInstaller
         {
             // The field sits at the object's base address plus the runtime-reported offset; zero
             // means no description is assigned and reads as null.
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageDescription);
-            IntPtr intPtr2 = *(IntPtr*)intPtr;
-            return (intPtr2 != IntPtr.Zero) ? new StageDescription(intPtr2) : null;
+            IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageDescription);
+            IntPtr fieldValue = *(IntPtr*)fieldAddress;
+            return (fieldValue != IntPtr.Zero) ? new StageDescription(fieldValue) : null;
         }
         set
         {
-            IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+            IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             // Stored through the write barrier so the collector sees the new description; null
             // clears the field.
-            IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageDescription), IL2CPP.Il2CppObjectBaseToPtr(value));
+            IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageDescription), IL2CPP.Il2CppObjectBaseToPtr(value));
         }
     }
 

@@ -29,21 +29,21 @@ public class CheckPointWindowInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView);
 			// This reads the raw native reference stored at the field's offset. The offset is
 			// looked up again on every access.
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
 			// A zero slot yields null. Otherwise each read wraps the pointer in a new managed
 			// object, so two reads are never the same reference and should be compared by pointer.
-			return (intPtr2 != IntPtr.Zero) ? new GameObject(intPtr2) : null;
+			return (fieldValue != IntPtr.Zero) ? new GameObject(fieldValue) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The store goes through the runtime write barrier so the native garbage collector
 			// sees the new reference. A plain pointer write here could leave the object unmarked
 			// and collected while still referenced.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointSelectView), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -51,14 +51,14 @@ public class CheckPointWindowInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab);
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			return (intPtr2 != IntPtr.Zero) ? new CheckPointButton(intPtr2) : null;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab);
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
+			return (fieldValue != IntPtr.Zero) ? new CheckPointButton(fieldValue) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_checkPointButtonPrefab), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -66,14 +66,14 @@ public class CheckPointWindowInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup);
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			return (intPtr2 != IntPtr.Zero) ? new ButtonGroup(intPtr2) : null;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup);
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
+			return (fieldValue != IntPtr.Zero) ? new ButtonGroup(fieldValue) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_stageSelectButtonGroup), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -170,14 +170,14 @@ public class ParentStageInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation);
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			return (intPtr2 != IntPtr.Zero) ? new StageInformation(intPtr2) : null;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation);
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
+			return (fieldValue != IntPtr.Zero) ? new StageInformation(fieldValue) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInformation), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -188,14 +188,14 @@ public class ParentStageInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation);
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			return (intPtr2 != IntPtr.Zero) ? new BossStageInformation(intPtr2) : null;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation);
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
+			return (fieldValue != IntPtr.Zero) ? new BossStageInformation(fieldValue) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__bossStageInformation), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -298,16 +298,16 @@ public class StageHistoryProjectInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager);
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager);
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
 			// A zero slot yields null. Otherwise a new wrapper is made on each read.
-			return (intPtr2 != IntPtr.Zero) ? new SceneAttributeManager(intPtr2) : null;
+			return (fieldValue != IntPtr.Zero) ? new SceneAttributeManager(fieldValue) : null;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stored through the write barrier so the native collector tracks the reference.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, objectPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_sceneAttributeManager), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
