@@ -14,7 +14,7 @@ using ST.UI.Components;
 using UnityEngine;
 using Zenject;
 
-// J1: create, allocating a native object of the class and running its native constructor; then wrap.
+// Create, allocating a native object of the class and running its native constructor; then wrap.
 var closure = new StageSelectMenuInstaller.__c();
 var window = new CheckPointWindowInstaller();
 var parent = new ParentStageInstaller();
@@ -25,9 +25,9 @@ var title = new TitleMenuInstaller();
 var reload = new StageReload();
 var calls = NativeRuntime.Journal.Count;
 var wrapped = new ParentStageInstaller(parent.Pointer);
-Console.WriteLine($"J1 created 8 objects with {calls} native constructor calls; wrapping {Hex(wrapped)} made {NativeRuntime.Journal.Count - calls} more");
+Console.WriteLine($"Created 8 objects with {calls} native constructor calls; wrapping {Hex(wrapped)} made {NativeRuntime.Journal.Count - calls} more");
 
-// J2: every field property writes into the native object and reads back a wrapper of the same object.
+// Every field property writes into the native object and reads back a wrapper of the same object.
 Field("checkPointSelectView", () => window.checkPointSelectView, v => window.checkPointSelectView = v, new GameObject(New("UnityEngine.CoreModule.dll", "UnityEngine", "GameObject")));
 Field("checkPointButtonPrefab", () => window.checkPointButtonPrefab, v => window.checkPointButtonPrefab = v, new CheckPointButton(NewObject()));
 Field("stageSelectButtonGroup", () => window.stageSelectButtonGroup, v => window.stageSelectButtonGroup = v, new ButtonGroup(NewObject()));
@@ -38,9 +38,9 @@ Field("stageDescription", () => menu.stageDescription, v => menu.stageDescriptio
 Field("_reloadStageUseCase", () => reload._reloadStageUseCase, v => reload._reloadStageUseCase = v, new IReloadStageUseCase(NewObject()));
 var fresh = parent._useDuplicatedPosition;
 parent._useDuplicatedPosition = true;
-Console.WriteLine($"J2 _useDuplicatedPosition: fresh {fresh}, wrote True, read {parent._useDuplicatedPosition}");
+Console.WriteLine($"Field _useDuplicatedPosition: fresh {fresh}, wrote True, read {parent._useDuplicatedPosition}");
 
-// J3 and J4: the native InstallBindings of each installer, and ReloadStage.
+// The native InstallBindings of each installer, and ReloadStage.
 window.InstallBindings();
 parent.InstallBindings();
 transition.InstallBindings();
@@ -49,17 +49,17 @@ menu.InstallBindings();
 title.InstallBindings();
 reload.ReloadStage();
 
-// J5: the closure cache and the lambda.
+// The closure cache and the lambda.
 StageSelectMenuInstaller.__c.__9 = closure;
 StageSelectMenuInstaller.__c.__9__1_0 = new Il2CppSystem.Action<InjectContext, Il2CppSystem.Object>(NewObject());
-Console.WriteLine($"J5 <>9: {Hex(StageSelectMenuInstaller.__c.__9)} (closure {Hex(closure)}), <>9__1_0: {Hex(StageSelectMenuInstaller.__c.__9__1_0)}");
+Console.WriteLine($"Closure cache <>9: {Hex(StageSelectMenuInstaller.__c.__9)} (closure {Hex(closure)}), <>9__1_0: {Hex(StageSelectMenuInstaller.__c.__9__1_0)}");
 StageSelectMenuInstaller.__c.__9 = null;
 StageSelectMenuInstaller.__c.__9__1_0 = null;
-Console.WriteLine($"J5 after null: {Hex(StageSelectMenuInstaller.__c.__9)}, {Hex(StageSelectMenuInstaller.__c.__9__1_0)}");
+Console.WriteLine($"Closure cache after null: {Hex(StageSelectMenuInstaller.__c.__9)}, {Hex(StageSelectMenuInstaller.__c.__9__1_0)}");
 var context = new InjectContext(New("Zenject.dll", "Zenject", "InjectContext"));
 closure._InstallBindings_b__1_0(context, null);
 
-// J6: a native exception, and a wrapper with no native object behind it.
+// A native exception, and a wrapper with no native object behind it.
 NativeRuntime.SetBody("StageReload", "ReloadStage", (self, args) => throw new InvalidOperationException("no stage is loaded"));
 try
 {
@@ -67,7 +67,7 @@ try
 }
 catch (Il2CppException e)
 {
-    Console.WriteLine($"J6 ReloadStage threw Il2CppException: {e.Message}");
+    Console.WriteLine($"ReloadStage threw Il2CppException: {e.Message}");
 }
 calls = NativeRuntime.Journal.Count;
 try
@@ -76,7 +76,7 @@ try
 }
 catch (NullReferenceException)
 {
-    Console.WriteLine($"J6 InstallBindings without a native object threw NullReferenceException; native calls made: {NativeRuntime.Journal.Count - calls}");
+    Console.WriteLine($"InstallBindings without a native object threw NullReferenceException; native calls made: {NativeRuntime.Journal.Count - calls}");
 }
 
 Console.WriteLine("Journal of native calls:");
@@ -93,7 +93,7 @@ static void Field<T>(string name, Func<T?> get, Action<T?> set, T value)
     set(value);
     var read = Hex(get());
     set(null);
-    Console.WriteLine($"J2 {name}: fresh {fresh}, wrote {Hex(value)}, read {read}, after null {Hex(get())}");
+    Console.WriteLine($"Field {name}: fresh {fresh}, wrote {Hex(value)}, read {read}, after null {Hex(get())}");
 }
 
 static IntPtr NewObject() => New("mscorlib.dll", "System", "Object");
